@@ -106,7 +106,7 @@ namespace TalviLio
         public void SaveExcelFile(C1XLBook book, string title)  //원하는 곳에 저장
         {
             SaveFileDialog saveFile = new SaveFileDialog();
-            saveFile.Filter = "Excel Files|*xls";
+            saveFile.Filter = "Excel Files|*.xls";
             saveFile.Title = "엑셀파일저장";
             if (saveFile.ShowDialog() == DialogResult.OK)
             {

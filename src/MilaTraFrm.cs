@@ -136,8 +136,8 @@ namespace TalviLio
             const int WM_KEYDOWN = 0x100;
             if ((message.Msg == WM_KEYDOWN) )
             {
-                // This compares the key name as text, so it matches only the plain key with no
-                // modifiers.
+                // Escape and Space are compared by key name as text, Return by value, as Mono names
+                // that value Enter; each matches only the plain key with no modifiers.
                 if (keyData.ToString() == "Escape")
                 {
                     Application.Exit();
@@ -146,7 +146,7 @@ namespace TalviLio
                 {
                     this.WindowState = FormWindowState.Maximized;
                 }
-                else if (keyData.ToString() == "Return")  //Return Button
+                else if (keyData == Keys.Return)  //Return Button
                 {
                     // Successive Return presses open the loan-basics dialog, then the
                     // early-repayment dialog, then the detail view of the current row on every
@@ -166,10 +166,10 @@ namespace TalviLio
                         // the grid columns changes what is passed to DetailPayFrm.
                         string index = sRow.Cells[2].Value.ToString();
                         string rate = sRow.Cells[4].Value.ToString();
-                        string month = sRow.Cells[6].Value.ToString();
-                        string originpay = sRow.Cells[7].Value.ToString();
-                        string rate_real_to_bank = sRow.Cells[8].Value.ToString();
-                        string reapy_real_to_bank = sRow.Cells[9].Value.ToString();
+                        string month = sRow.Cells[5].Value.ToString();
+                        string originpay = sRow.Cells[6].Value.ToString();
+                        string rate_real_to_bank = sRow.Cells[7].Value.ToString();
+                        string reapy_real_to_bank = sRow.Cells[8].Value.ToString();
                         if (index != string.Empty)
                         {
                             DetailPayFrm form5 = new DetailPayFrm(rate, index, month, originpay, rate_real_to_bank, reapy_real_to_bank);
@@ -209,6 +209,7 @@ namespace TalviLio
                 specificDate[0] = contractdate;
                 specificPay[1] = 0.0;
                 specificDate[1] = "";
+                specificIndex = 2;
 
                 List<List<FiancialProperties>> mmList = new List<List<FiancialProperties>>();
                 List<FiancialProperties> mmmList = new List<FiancialProperties>();

@@ -43,15 +43,19 @@ namespace TalviLio
                 cellplus++;
             }
 
-            // The last grid row is skipped. Every other row needs at least 8 cells with non-null
-            // values, or ToString throws.
+            // The grid cell under each header: 전체번호, 상환방법, 일자, 약정개월수, 약정원금,
+            // 원리금균등이자, 원리금균등원금 and 원리금균등(이자+원금).
+            int[] gridCells = new int[8] { 0, 3, 2, 5, 6, 7, 8, 9 };
+
+            // The last grid row is skipped. Every other row needs non-null values in those cells,
+            // or ToString throws.
             for (int i = 0; i < tmpDataGridView.Rows.Count - 1; i++)
             {
                 int_CurrentRow++;
                 cellplus = 0;
                 for (int j = 0; j < 8; j++)
                 {
-                    ExcelNMM.GetInstance.ExcelCellData(sheet1, singleBorderStyle, item, int_CurrentRow, cellplus, tmpDataGridView.Rows[i].Cells[j].Value.ToString());
+                    ExcelNMM.GetInstance.ExcelCellData(sheet1, singleBorderStyle, item, int_CurrentRow, cellplus, tmpDataGridView.Rows[i].Cells[gridCells[j]].Value.ToString());
                     cellplus += 1;
                 }
             }
