@@ -11,14 +11,7 @@ namespace TalviLio.Tests
         {
             using (Ui ui = new Ui())
             {
-                ui.When<AboutBox>(box =>
-                {
-                    Ui.Fill(box, "textBoxRentMoney", "100000000");
-                    Ui.Fill(box, "textBoxRentRate", "3.6");
-                    Ui.Fill(box, "textBoxRentPeriod", "30");
-                    Ui.Fill(box, "textBoxContractDate", "20240115");
-                    Ui.Click(box, "buttonOk");
-                });
+                ui.AnswerLoanBasics("100000000", "3.6", "30", "20240115");
                 ui.PressReturnOnGrid();
                 ui.When<SpecificPayFrm>(frm => Ui.Click(frm, "buttonCancel"));
                 ui.PressReturnOnGrid();

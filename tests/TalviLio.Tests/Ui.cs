@@ -70,9 +70,9 @@ namespace TalviLio.Tests
                 throw failure;
         }
 
-        public void EnterLoanBasics(string money, string rate, string period, string date)
+        public Ui AnswerLoanBasics(string money, string rate, string period, string date)
         {
-            When<AboutBox>(box =>
+            return When<AboutBox>(box =>
             {
                 Fill(box, "textBoxRentMoney", money);
                 Fill(box, "textBoxRentRate", rate);
@@ -80,6 +80,11 @@ namespace TalviLio.Tests
                 Fill(box, "textBoxContractDate", date);
                 Click(box, "buttonOk");
             });
+        }
+
+        public void EnterLoanBasics(string money, string rate, string period, string date)
+        {
+            AnswerLoanBasics(money, rate, period, date);
             Menu("대출기초정보입력");
         }
 
