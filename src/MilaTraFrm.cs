@@ -164,12 +164,12 @@ namespace TalviLio
                         DataGridViewRow sRow = this.dataGridView1.CurrentRow;
                         // Cells are read by position, and cell 2 is the date column. Reordering
                         // the grid columns changes what is passed to DetailPayFrm.
-                        string index = sRow.Cells[2].Value.ToString();
-                        string rate = sRow.Cells[4].Value.ToString();
-                        string month = sRow.Cells[5].Value.ToString();
-                        string originpay = sRow.Cells[6].Value.ToString();
-                        string rate_real_to_bank = sRow.Cells[7].Value.ToString();
-                        string reapy_real_to_bank = sRow.Cells[8].Value.ToString();
+                        string index = Convert.ToString(sRow.Cells[2].Value);
+                        string rate = Convert.ToString(sRow.Cells[4].Value);
+                        string month = Convert.ToString(sRow.Cells[5].Value);
+                        string originpay = Convert.ToString(sRow.Cells[6].Value);
+                        string rate_real_to_bank = Convert.ToString(sRow.Cells[7].Value);
+                        string reapy_real_to_bank = Convert.ToString(sRow.Cells[8].Value);
                         if (index != string.Empty)
                         {
                             DetailPayFrm form5 = new DetailPayFrm(rate, index, month, originpay, rate_real_to_bank, reapy_real_to_bank);
@@ -236,10 +236,10 @@ namespace TalviLio
             string endDate = ____enddate;
 
             DateTime targetDate_1 = DateTime.ParseExact(startDate, "yyyyMMdd", null);
-            TimeSpan ts = DateTime.ParseExact(endDate, "yyyyMMdd", null).Subtract(targetDate_1);
-            // 30.436875 is 365.2425 / 12, and the result is floored. For example, 20240101 to
-            // 20240701 is 182 days, 182 / 30.436875 = 5.98, which gives 5 months.
-            return (int)Math.Floor(ts.Days / 30.436875);
+            DateTime targetDate_2 = DateTime.ParseExact(endDate, "yyyyMMdd", null);
+            // Whole calendar months. For example, 20240101 to 20240701 gives 6 months, and
+            // 20240115 to 20240714 gives 5, as the 15th is not yet reached.
+            return (targetDate_2.Year - targetDate_1.Year) * 12 + targetDate_2.Month - targetDate_1.Month - (targetDate_2.Day < targetDate_1.Day ? 1 : 0);
         }
 
         private void specificRepayTheBankToolStripMenuItem_Click()

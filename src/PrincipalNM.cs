@@ -210,12 +210,12 @@ namespace TalviLio
                 // so the final line charges interest on the balance at the start of period per.
                 for (int i = 1; i < per; i++)
                 {
-                    ipmt = pernow * rate;
+                    ipmt = -pernow * rate;
                     double ppmt = payment - ipmt;
-                    pernow = pernow - ppmt;
+                    pernow = pernow + ppmt;
                 }
 
-                ipmt = pernow * rate;
+                ipmt = -pernow * rate;
             }
             return ipmt;
         }

@@ -29,6 +29,12 @@ namespace TalviLio.Tests
 
                 Assert.Equal(0, ui.Pending);
                 Assert.Equal(new[] { "00003.600", "2024-03-15", "00360", "100,000,000", "299,536", "155,109" }, shown);
+
+                // The grid's empty new-row placeholder has no detail to show.
+                ui.When<DetailPayFrm>(frm => Ui.Click(frm, "buttonClose"));
+                ui.Grid.CurrentCell = ui.Grid.Rows[ui.Grid.Rows.Count - 1].Cells[2];
+                ui.PressReturnOnGrid();
+                Assert.Equal(1, ui.Pending);
             }
         }
     }

@@ -67,13 +67,19 @@ namespace TalviLio.Tests
                 ui.EnterLoanBasics("100000000", "3.6", "30", "20240115");
                 RepaymentTests.EnterRepayments(ui, "20240715", "10000000", "20250115", "20000000");
             });
-            Assert.Equal(361, rows.Length);
+            Assert.Equal(360, rows.Length);
         }
 
         [Fact]
         public void SavedPlainScheduleOpensRowForRow()
         {
-            string[][] rows = SaveAndOpen(ui => ui.EnterLoanBasics("50000000", "4.2", "10", "20230310"));
+            string[][] rows = SaveAndOpen(ui =>
+            {
+                ui.EnterLoanBasics("100000000", "3.6", "30", "20240115");
+                RepaymentTests.EnterRepayments(ui, "20240715", "10000000", "20250115", "20000000");
+                ui.EnterLoanBasics("50000000", "4.2", "10", "20230310");
+            });
+            Assert.Equal(120, rows.Length);
             Assert.Equal(new[] { "00001", "00001", "2023-04-10", "은행이자출금", "00004.200", "00120", "50,000,000", "175,000", "335,992", "510,992" }, rows[0]);
         }
 

@@ -28,10 +28,10 @@ namespace TalviLio.Tests
 
                 Assert.Equal(0, ui.Pending);
                 DataGridView grid = ui.Grid;
-                Assert.Equal(6 + 6 + 349, grid.Rows.Count - 1);
+                Assert.Equal(6 + 6 + 348, grid.Rows.Count - 1);
                 Assert.Equal(new[] { "00006", "00006", "2024-07-15", "은행이자출금", "00003.600", "00360", "100,000,000", "297,666", "156,979", "454,645" }, Ui.Row(grid, 5));
-                Assert.Equal(new[] { "00007", "00001", "2024-08-15", "은행이자출금", "00003.600", "00355", "90,000,000", "270,000", "142,389", "412,389" }, Ui.Row(grid, 6));
-                Assert.Equal(new[] { "00013", "00001", "2025-02-15", "은행이자출금", "00003.600", "00349", "70,000,000", "210,000", "113,844", "323,844" }, Ui.Row(grid, 12));
+                Assert.Equal(new[] { "00007", "00001", "2024-08-15", "은행이자출금", "00003.600", "00354", "90,000,000", "270,000", "143,042", "413,042" }, Ui.Row(grid, 6));
+                Assert.Equal(new[] { "00013", "00001", "2025-02-15", "은행이자출금", "00003.600", "00348", "70,000,000", "210,000", "114,372", "324,372" }, Ui.Row(grid, 12));
                 Assert.Equal(3, new[] { 0, 6, 12 }.Select(i => grid.Rows[i].DefaultCellStyle.BackColor).Distinct().Count());
                 Assert.Equal(grid.Rows[6].DefaultCellStyle.BackColor, grid.Rows[11].DefaultCellStyle.BackColor);
 
@@ -44,7 +44,7 @@ namespace TalviLio.Tests
                 });
                 ui.Menu("대출특정상환일자입력");
                 Assert.Equal(new[] { new[] { "20240715", "10000000" }, new[] { "20250115", "20000000" } }, listed);
-                Assert.Equal(361, grid.Rows.Count - 1);
+                Assert.Equal(360, grid.Rows.Count - 1);
             }
         }
 
