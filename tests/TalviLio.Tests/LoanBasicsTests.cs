@@ -52,14 +52,7 @@ namespace TalviLio.Tests
             {
                 foreach (string[] values in invalid)
                 {
-                    ui.When<AboutBox>(box =>
-                    {
-                        Ui.Fill(box, "textBoxRentMoney", values[0]);
-                        Ui.Fill(box, "textBoxRentRate", values[1]);
-                        Ui.Fill(box, "textBoxRentPeriod", values[2]);
-                        Ui.Fill(box, "textBoxContractDate", values[3]);
-                        Ui.Click(box, "buttonOk");
-                    }).WhenMessageBox();
+                    ui.AnswerLoanBasics(values[0], values[1], values[2], values[3]).WhenMessageBox();
                 }
                 ui.When<AboutBox>(box => Ui.Click(box, "buttonCancel"));
                 ui.Menu("대출기초정보입력");
