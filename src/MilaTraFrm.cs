@@ -226,14 +226,11 @@ namespace TalviLio
             }
         }
 
-        private int CalcBetweenMonth(string ____startdate, string ____enddate)
+        private int CalcBetweenMonth(string startDate, string endDate)
         {
             // An empty end date marks the open last segment and counts as zero months.
-            if (____enddate == "")
+            if (endDate == "")
                 return 0;
-
-            string startDate = ____startdate;
-            string endDate = ____enddate;
 
             DateTime targetDate_1 = DateTime.ParseExact(startDate, "yyyyMMdd", null);
             DateTime targetDate_2 = DateTime.ParseExact(endDate, "yyyyMMdd", null);

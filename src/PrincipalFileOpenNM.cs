@@ -13,7 +13,7 @@ namespace TalviLio
     {
         /// <summary>
         /// The specific date and pay arrays must already be allocated with at least
-        /// ____specificIndex slots, because values are written into them and never resized.
+        /// specificIndex slots, because values are written into them and never resized.
         /// </summary>
         public void RUN(
             ref string version,
@@ -21,9 +21,9 @@ namespace TalviLio
             ref double rate, 
             ref int nper, 
             ref double real_const_pv, 
-            ref int ____specificIndex, 
-            ref string[] ____specificDate, 
-            ref double[] ____specificPay)
+            ref int specificIndex, 
+            ref string[] specificDate, 
+            ref double[] specificPay)
         {
             int tvIIndex = 0;
             OpenFileListFrm ofl = new OpenFileListFrm();
@@ -88,8 +88,8 @@ namespace TalviLio
                                 {
                                     // This count must be read before the date and pay lines, which
                                     // loop up to it.
-                                    ____specificIndex = Convert.ToInt32(sLineData);
-                                    Console.WriteLine("[" + ____specificIndex.ToString() + "]");
+                                    specificIndex = Convert.ToInt32(sLineData);
+                                    Console.WriteLine("[" + specificIndex.ToString() + "]");
                                 }
                                 else if (tvIIndex == 5)
                                 {
@@ -98,23 +98,23 @@ namespace TalviLio
                                     // 2, and only the first count tokens are used.
                                     string[] tagTokenList = sLineData.Split('/');
 
-                                    for (int i = 0; i < ____specificIndex; i++)
+                                    for (int i = 0; i < specificIndex; i++)
                                     {
-                                        ____specificDate[i] = tagTokenList[i];
-                                        Console.WriteLine("[" + ____specificDate[i] + "]");
+                                        specificDate[i] = tagTokenList[i];
+                                        Console.WriteLine("[" + specificDate[i] + "]");
                                     }
                                 }
                                 else if (tvIIndex == 6)
                                 {
                                     string[] tagTokenList = sLineData.Split('/');
 
-                                    for (int i = 0; i < ____specificIndex; i++)
+                                    for (int i = 0; i < specificIndex; i++)
                                     {
                                         // Fewer tokens than the count throws
                                         // IndexOutOfRangeException, and a non-numeric token throws
                                         // FormatException.
-                                        ____specificPay[i] = Convert.ToDouble(tagTokenList[i]);
-                                        Console.WriteLine("[" + ____specificPay[i].ToString() + "]");
+                                        specificPay[i] = Convert.ToDouble(tagTokenList[i]);
+                                        Console.WriteLine("[" + specificPay[i].ToString() + "]");
                                     }
                                 }
                                 else if (tvIIndex == 7)

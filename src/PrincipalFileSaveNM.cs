@@ -16,9 +16,9 @@ namespace TalviLio
             double rate, 
             int nper, 
             double real_const_pv, 
-            int ____specificIndex, 
-            string[] ____specificDate, 
-            double[] ____specificPay)
+            int specificIndex, 
+            string[] specificDate, 
+            double[] specificPay)
         {
             int i = 0;
             string tag_str = "";
@@ -53,24 +53,24 @@ namespace TalviLio
                 sw.WriteLine(tag_str);
 
                 tag_str = "";
-                tag_str += ____specificIndex.ToString();
+                tag_str += specificIndex.ToString();
                 sw.WriteLine(tag_str);
                 Console.WriteLine(tag_str);
 
                 tag_str = "";
                 // Each date is followed by '/', including the last, so two dates "d1" and "d2"
                 // give the line "d1/d2/".
-                for (i = 0; i < ____specificIndex ; i++)
+                for (i = 0; i < specificIndex ; i++)
                 {
-                    tag_str += ____specificDate[i] + "/";
+                    tag_str += specificDate[i] + "/";
                     Console.WriteLine(tag_str);
                 }
                 sw.WriteLine(tag_str);
 
                 tag_str = "";
-                for (i = 0; i < ____specificIndex; i++)
+                for (i = 0; i < specificIndex; i++)
                 {
-                    tag_str += ____specificPay[i].ToString() + "/";
+                    tag_str += specificPay[i].ToString() + "/";
                     Console.WriteLine(tag_str);
                 }
                 sw.WriteLine(tag_str);

@@ -63,14 +63,13 @@ namespace TalviLio
             ExcelNMM.GetInstance.SaveExcelFile(book, "원리금균등상환계산");
         }
 
-        public List<FiancialProperties> RUN(double ____rate , int ____nper , double ____real_const_pv , string contract_date , string specificdate)
+        public List<FiancialProperties> RUN(double rate, int nper, double real_const_pv, string contract_date, string specificdate)
         {
             var result_tmpobj = new List<FiancialProperties>();
 
-            var Rate = ____rate;
             var idx = 1;
-            var NPer = ____nper;
-            var PresentValue = ____real_const_pv; // Present Value
+            var NPer = nper;
+            var PresentValue = real_const_pv; // Present Value
             var FutureValue = (double) 0;
             var PaymentType = (int) 0;
             var 월_이자상환금액 = (double)0;
@@ -86,7 +85,7 @@ namespace TalviLio
             DateTime development_date;
             int _index = 0;
 
-            월_원리금균등금액 = Pmt(Rate, NPer, PresentValue, FutureValue, PaymentType) * -1;
+            월_원리금균등금액 = Pmt(rate, NPer, PresentValue, FutureValue, PaymentType) * -1;
 
             while (true)
             {
@@ -96,7 +95,7 @@ namespace TalviLio
                 // Stops once one row per contracted month exists. Without this check the walk
                 // would run until specificdate matched, so a date that never matches would never
                 // end.
-                if (result_tmpobj.Count > ____nper - 1)
+                if (result_tmpobj.Count > nper - 1)
                 {
                     break;
                 }
@@ -106,11 +105,11 @@ namespace TalviLio
                 // without that day, such as day 31 in a 30-day month, gets no row.
                 if (development_date.ToString("yyyyMM") != contract_date.Substring(0, 6) && development_date.ToString("dd") == contract_date.Substring(6, 2))
                 {
-                    double tmp_Pmt = Pmt(Rate, NPer, PresentValue, FutureValue, PaymentType) * -1;
+                    double tmp_Pmt = Pmt(rate, NPer, PresentValue, FutureValue, PaymentType) * -1;
                     // idx stays 1 while NPer shrinks and PresentValue falls. Each call therefore
                     // gives the first-period principal on the remaining balance, which equals that
                     // instalment's principal on the original loan.
-                    double _tmp_ppmt = Ppmt(Rate, idx, NPer, PresentValue, FutureValue, PaymentType) * -1;
+                    double _tmp_ppmt = Ppmt(rate, idx, NPer, PresentValue, FutureValue, PaymentType) * -1;
 
                     월_이자상환금액 = tmp_Pmt - _tmp_ppmt ;
                     총_이자상환금액 += 월_이자상환금액;
@@ -121,11 +120,11 @@ namespace TalviLio
                     result.index = (result_tmpobj.Count + 1).ToString("00000");
                     result.date = development_date.ToString("yyyy-MM-dd");
                     result.repaymethod = "은행이자출금";
-                    // Rate is per month. For display it becomes an annual percentage, so 0.003
+                    // rate is per month. For display it becomes an annual percentage, so 0.003
                     // becomes 3.6.
-                    result.contractrate = (____rate * 100 * 12).ToString("00000.000");
-                    result.month = (____nper).ToString("00000");
-                    result.originpay = string.Format("{0:#,###}", (____real_const_pv));
+                    result.contractrate = (rate * 100 * 12).ToString("00000.000");
+                    result.month = nper.ToString("00000");
+                    result.originpay = string.Format("{0:#,###}", real_const_pv);
                     result.repaymethod = "은행이자출금";
 
                     result.rate_real_to_bank = string.Format("{0:#,###}", 월_이자상환금액);
