@@ -134,7 +134,7 @@ namespace TalviLio
         protected override bool ProcessCmdKey(ref Message message, Keys keyData)
         {
             const int WM_KEYDOWN = 0x100;
-            if ((message.Msg == WM_KEYDOWN) )
+            if (message.Msg == WM_KEYDOWN)
             {
                 // Escape and Space are compared by key name as text, Return by value, as Mono names
                 // that value Enter; each matches only the plain key with no modifiers.
@@ -212,9 +212,8 @@ namespace TalviLio
                 specificIndex = 2;
 
                 List<List<FiancialProperties>> mmList = new List<List<FiancialProperties>>();
-                List<FiancialProperties> mmmList = new List<FiancialProperties>();
                 PrincipalNM principal = new PrincipalNM();
-                mmmList = principal.RUN(rate, nper, real_const_pv, specificDate[0], specificDate[1]);
+                List<FiancialProperties> mmmList = principal.RUN(rate, nper, real_const_pv, specificDate[0], specificDate[1]);
 
                 mmList.Add(mmmList);
 
@@ -246,13 +245,10 @@ namespace TalviLio
 
             //임시 변수 넣기
             int index = 0;
-            int ns_nper = 0;
-            double ns_real_const_pv = 0;
-
             // These are working copies, so nper and real_const_pv keep the original loan for
             // saving and later reruns.
-            ns_nper = nper;
-            ns_real_const_pv = real_const_pv;
+            int ns_nper = nper;
+            double ns_real_const_pv = real_const_pv;
             //임시 변수 넣기
 
             //맨 처음 첫자리 arry 한칸 밀기
@@ -284,16 +280,15 @@ namespace TalviLio
                 //원금을 계산
                 for (int i = 0; i < specificIndex - 1; i++)
                 {
-                    List<FiancialProperties> mmmList = new List<FiancialProperties>();
                     PrincipalNM principal = new PrincipalNM();
-                    mmmList = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
+                    List<FiancialProperties> mmmList = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
                     mmList.Add(mmmList);
 
                     // This runs after RUN on purpose. Segment i uses the balance and term in force
                     // from date i, and only then are the payment at date i+1 and the months
                     // elapsed taken off. For example, 100,000,000 over 360 months with 10,000,000
                     // repaid five months in gives the next segment 90,000,000 over 355 months.
-                    ns_real_const_pv -= Convert.ToDouble(specificPay[i + 1]);
+                    ns_real_const_pv -= specificPay[i + 1];
                     ns_nper -= CalcBetweenMonth(specificDate[i], specificDate[i + 1]);
                 }
 
@@ -333,23 +328,19 @@ namespace TalviLio
             if (Key == "2024.06.09.01")
             {
                 //임시 변수 넣기
-                int ns_nper = 0;
-                double ns_real_const_pv = 0;
-
-                ns_nper = nper;
-                ns_real_const_pv = real_const_pv;
+                int ns_nper = nper;
+                double ns_real_const_pv = real_const_pv;
                 //임시 변수 넣기
 
                 List<List<FiancialProperties>> mmList = new List<List<FiancialProperties>>();
                 //원금을 계산
                 for (int i = 0; i < specificIndex - 1; i++)
                 {
-                    List<FiancialProperties> mmmList = new List<FiancialProperties>();
                     PrincipalNM principal = new PrincipalNM();
-                    mmmList = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
+                    List<FiancialProperties> mmmList = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
                     mmList.Add(mmmList);
 
-                    ns_real_const_pv -= Convert.ToDouble(specificPay[i + 1]);
+                    ns_real_const_pv -= specificPay[i + 1];
                     ns_nper -= CalcBetweenMonth(specificDate[i], specificDate[i + 1]);
                 }
 

@@ -39,8 +39,6 @@ namespace TalviLio
 
                 string rFileName = ofl.filename;
 
-                tvIIndex = 0;
-
                 string sLineData = "";
                 string sLineData1 = "";
 

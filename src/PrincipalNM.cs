@@ -32,8 +32,7 @@ namespace TalviLio
             // Leaves one blank row between the title and the header row.
             int_CurrentRow += 2 ;
 
-            string[] str = new string[8];
-            str = new string[8] { "번호",  "상환방법",  "날짜",  "약정개월",  "약정원금",  "이자상환금액",  "원금상환금액",  "원리금균등금액" };
+            string[] str = new string[8] { "번호",  "상환방법",  "날짜",  "약정개월",  "약정원금",  "이자상환금액",  "원금상환금액",  "원리금균등금액" };
 
             int cellplus = 0;
 
@@ -70,14 +69,14 @@ namespace TalviLio
             var idx = 1;
             var NPer = nper;
             var PresentValue = real_const_pv; // Present Value
-            var FutureValue = (double) 0;
-            var PaymentType = (int) 0;
-            var 월_이자상환금액 = (double)0;
-            var 월_원금상환금액 = (double)0;
-            var 총_이자상환금액 = (double)0;
-            var 총_원금상환금액 = (double)0;
+            double FutureValue = 0;
+            int PaymentType = 0;
+            double 월_이자상환금액 = 0;
+            double 월_원금상환금액 = 0;
+            double 총_이자상환금액 = 0;
+            double 총_원금상환금액 = 0;
 
-            var 월_원리금균등금액 = (double)0;
+            double 월_원리금균등금액 = 0;
 
             // contract_date must be exactly yyyyMMdd; ParseExact throws otherwise. The time part
             // is appended only so the full pattern matches.
@@ -125,7 +124,6 @@ namespace TalviLio
                     result.contractrate = (rate * 100 * 12).ToString("00000.000");
                     result.month = nper.ToString("00000");
                     result.originpay = string.Format("{0:#,###}", real_const_pv);
-                    result.repaymethod = "은행이자출금";
 
                     result.rate_real_to_bank = string.Format("{0:#,###}", 월_이자상환금액);
                     result.reapy_real_to_bank = string.Format("{0:#,###}", 월_원금상환금액);
