@@ -7,13 +7,12 @@ namespace TalviLio
     /// </summary>
     public partial class DetailPayFrm : Form
     {
-        public DetailPayFrm(string rate, string index, string month, string originpay, string rate_real_to_bank, string reapy_real_to_bank)
+        public DetailPayFrm(string contractrate, string date, string month, string originpay, string rate_real_to_bank, string reapy_real_to_bank)
         {
             InitializeComponent();
 
-            // index holds the row's date.
-            this.textBoxRate.Text = rate;
-            this.textBoxDate.Text = index;
+            this.textBoxRate.Text = contractrate;
+            this.textBoxDate.Text = date;
             this.textBoxMonth.Text = month;
             this.textBoxOriginPay.Text = originpay;
             this.textBoxRateRealToBank.Text = rate_real_to_bank;

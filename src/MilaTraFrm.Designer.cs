@@ -14,7 +14,7 @@ namespace TalviLio
         public double[] specificPay = new double[99];
         public string[] specificDate = new string[99];
         private int toggle_inpayfrm = 0;
-        private int debug_toggle = 0;
+        private int returnPressCount = 0;
         private int displayTotIndex = 0;
         public int specificIndex = 0;
 

@@ -35,7 +35,7 @@ namespace TalviLio
             this.Column8.Width = this.ClientSize.Width - this.dataGridView1.Left * 2 - Convert.ToInt32(Convert.ToDouble(this.ClientSize.Width - this.dataGridView1.Left * 2) / 12) * (10 - 1);
         }
 
-        private void DataGridContinueDisplay(List<FiancialProperties> mmmList)
+        private void DataGridContinueDisplay(List<FiancialProperties> segmentRows)
         {
             try
             {
@@ -43,7 +43,7 @@ namespace TalviLio
                 // added before it stay in the grid.
                 this.dataGridView1.Invoke(new MethodInvoker(() =>
                 {
-                    foreach (FiancialProperties m in mmmList)
+                    foreach (FiancialProperties m in segmentRows)
                     {
                         // This numbering runs across all segments and is reset only in
                         // DataGridDisplay.
@@ -70,7 +70,7 @@ namespace TalviLio
             {
             }
         }
-        private void DataGridDisplay(List<List<FiancialProperties>> mmList)
+        private void DataGridDisplay(List<List<FiancialProperties>> segments)
         {
             labelEnterShow.Visible = false;
 
@@ -79,9 +79,9 @@ namespace TalviLio
             this.dataGridView1.Visible = true;
 
             displayTotIndex = 0;
-            for (int k = 0; k < mmList.Count; k++)
+            for (int k = 0; k < segments.Count; k++)
             {
-                DataGridContinueDisplay(mmList[k]);
+                DataGridContinueDisplay(segments[k]);
             }
 
             ChangePropertyColor();
@@ -151,11 +151,11 @@ namespace TalviLio
                     // Successive Return presses open the loan-basics dialog, then the
                     // early-repayment dialog, then the detail view of the current row on every
                     // press after that.
-                    if (debug_toggle == 0)
+                    if (returnPressCount == 0)
                     {
                         informationToolStripMenuItem_Click();
                     }
-                    else if (debug_toggle == 1)
+                    else if (returnPressCount == 1)
                     {
                         specificRepayTheBankToolStripMenuItem_Click();
                     }
@@ -164,19 +164,19 @@ namespace TalviLio
                         DataGridViewRow sRow = this.dataGridView1.CurrentRow;
                         // Cells are read by position, and cell 2 is the date column. Reordering
                         // the grid columns changes what is passed to DetailPayFrm.
-                        string index = Convert.ToString(sRow.Cells[2].Value);
-                        string rate = Convert.ToString(sRow.Cells[4].Value);
+                        string date = Convert.ToString(sRow.Cells[2].Value);
+                        string contractrate = Convert.ToString(sRow.Cells[4].Value);
                         string month = Convert.ToString(sRow.Cells[5].Value);
                         string originpay = Convert.ToString(sRow.Cells[6].Value);
                         string rate_real_to_bank = Convert.ToString(sRow.Cells[7].Value);
                         string reapy_real_to_bank = Convert.ToString(sRow.Cells[8].Value);
-                        if (index != string.Empty)
+                        if (date != string.Empty)
                         {
-                            DetailPayFrm form5 = new DetailPayFrm(rate, index, month, originpay, rate_real_to_bank, reapy_real_to_bank);
-                            form5.ShowDialog();
+                            DetailPayFrm detailPayFrm = new DetailPayFrm(contractrate, date, month, originpay, rate_real_to_bank, reapy_real_to_bank);
+                            detailPayFrm.ShowDialog();
                         }
                     }
-                    debug_toggle++;
+                    returnPressCount++;
                 }
             }
             // The base call always runs, so these keys are still passed on for normal handling.
@@ -211,13 +211,13 @@ namespace TalviLio
                 specificDate[1] = "";
                 specificIndex = 2;
 
-                List<List<FiancialProperties>> mmList = new List<List<FiancialProperties>>();
+                List<List<FiancialProperties>> segments = new List<List<FiancialProperties>>();
                 PrincipalNM principal = new PrincipalNM();
-                List<FiancialProperties> mmmList = principal.RUN(rate, nper, real_const_pv, specificDate[0], specificDate[1]);
+                List<FiancialProperties> segmentRows = principal.RUN(rate, nper, real_const_pv, specificDate[0], specificDate[1]);
 
-                mmList.Add(mmmList);
+                segments.Add(segmentRows);
 
-                DataGridDisplay(mmList);
+                DataGridDisplay(segments);
 
                 // Any nonzero value unlocks early-repayment entry, which is checked at the top of
                 // specificRepayTheBankToolStripMenuItem_Click.
@@ -276,13 +276,13 @@ namespace TalviLio
                 index += 1;
                 specificIndex = index;
 
-                List<List<FiancialProperties>> mmList = new List<List<FiancialProperties>>();
+                List<List<FiancialProperties>> segments = new List<List<FiancialProperties>>();
                 //원금을 계산
                 for (int i = 0; i < specificIndex - 1; i++)
                 {
                     PrincipalNM principal = new PrincipalNM();
-                    List<FiancialProperties> mmmList = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
-                    mmList.Add(mmmList);
+                    List<FiancialProperties> segmentRows = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
+                    segments.Add(segmentRows);
 
                     // This runs after RUN on purpose. Segment i uses the balance and term in force
                     // from date i, and only then are the payment at date i+1 and the months
@@ -292,7 +292,7 @@ namespace TalviLio
                     ns_nper -= CalcBetweenMonth(specificDate[i], specificDate[i + 1]);
                 }
 
-                DataGridDisplay(mmList);
+                DataGridDisplay(segments);
             }
         }
 
@@ -332,19 +332,19 @@ namespace TalviLio
                 double ns_real_const_pv = real_const_pv;
                 //임시 변수 넣기
 
-                List<List<FiancialProperties>> mmList = new List<List<FiancialProperties>>();
+                List<List<FiancialProperties>> segments = new List<List<FiancialProperties>>();
                 //원금을 계산
                 for (int i = 0; i < specificIndex - 1; i++)
                 {
                     PrincipalNM principal = new PrincipalNM();
-                    List<FiancialProperties> mmmList = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
-                    mmList.Add(mmmList);
+                    List<FiancialProperties> segmentRows = principal.RUN(rate, ns_nper, ns_real_const_pv, specificDate[i], specificDate[i + 1]);
+                    segments.Add(segmentRows);
 
                     ns_real_const_pv -= specificPay[i + 1];
                     ns_nper -= CalcBetweenMonth(specificDate[i], specificDate[i + 1]);
                 }
 
-                DataGridDisplay(mmList);
+                DataGridDisplay(segments);
             }
         }
 
@@ -357,9 +357,9 @@ namespace TalviLio
                 return;
             }
 
-            C1XLBook _book = new C1XLBook();
+            C1XLBook book = new C1XLBook();
             PrincipalNM principal = new PrincipalNM();
-            principal.ExcelRUN(dataGridView1, _book);
+            principal.ExcelRUN(dataGridView1, book);
         }
     }
 }

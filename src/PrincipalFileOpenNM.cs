@@ -25,7 +25,7 @@ namespace TalviLio
             ref string[] specificDate, 
             ref double[] specificPay)
         {
-            int tvIIndex = 0;
+            int lineIndex = 0;
             OpenFileListFrm ofl = new OpenFileListFrm();
             if (ofl.ShowDialog() == DialogResult.OK)
             {
@@ -48,7 +48,7 @@ namespace TalviLio
                     {
                         // The first line holds the format version and is always handed back, even
                         // when it does not match.
-                        if (tvIIndex == 0)
+                        if (lineIndex == 0)
                         {
                             sLineData1 = sLineData;
                             version = sLineData1;
@@ -61,9 +61,9 @@ namespace TalviLio
                             // Line numbers here must follow the exact write order in
                             // PrincipalFileSaveNM; adding or moving a field on one side shifts
                             // every later value.
-                            if (tvIIndex != 0)
+                            if (lineIndex != 0)
                             {
-                                if (tvIIndex == 1)
+                                if (lineIndex == 1)
                                 {
                                     // Convert uses the current culture, matching the culture
                                     // ToString used when saving; a file moved between cultures can
@@ -71,25 +71,25 @@ namespace TalviLio
                                     rate = Convert.ToDouble(sLineData);
                                     Console.WriteLine("[" + rate.ToString() + "]");
                                 }
-                                else if (tvIIndex == 2)
+                                else if (lineIndex == 2)
                                 {
                                     nper = Convert.ToInt32(sLineData);
                                     Console.WriteLine("[" + nper.ToString() + "]");
                                     
                                 }
-                                else if (tvIIndex == 3)
+                                else if (lineIndex == 3)
                                 {
                                     real_const_pv = Convert.ToDouble(sLineData);
                                     Console.WriteLine("[" + real_const_pv.ToString() + "]");
                                 }
-                                else if (tvIIndex == 4)
+                                else if (lineIndex == 4)
                                 {
                                     // This count must be read before the date and pay lines, which
                                     // loop up to it.
                                     specificIndex = Convert.ToInt32(sLineData);
                                     Console.WriteLine("[" + specificIndex.ToString() + "]");
                                 }
-                                else if (tvIIndex == 5)
+                                else if (lineIndex == 5)
                                 {
                                     // The saved line ends with a trailing '/', so Split yields one
                                     // extra empty token; "a/b/" gives three tokens for a count of
@@ -102,7 +102,7 @@ namespace TalviLio
                                         Console.WriteLine("[" + specificDate[i] + "]");
                                     }
                                 }
-                                else if (tvIIndex == 6)
+                                else if (lineIndex == 6)
                                 {
                                     string[] tagTokenList = sLineData.Split('/');
 
@@ -115,19 +115,19 @@ namespace TalviLio
                                         Console.WriteLine("[" + specificPay[i].ToString() + "]");
                                     }
                                 }
-                                else if (tvIIndex == 7)
+                                else if (lineIndex == 7)
                                 {
                                     APMMemory.GetInstance.BankRateContractDate = sLineData;
                                 }
-                                else if (tvIIndex == 8)
+                                else if (lineIndex == 8)
                                 {
                                     APMMemory.GetInstance.RentMoney = Convert.ToDouble(sLineData);
                                 }
-                                else if (tvIIndex == 9)
+                                else if (lineIndex == 9)
                                 {
                                     APMMemory.GetInstance.RentRate = Convert.ToDouble(sLineData);
                                 }
-                                else if (tvIIndex == 10)
+                                else if (lineIndex == 10)
                                 {
                                     APMMemory.GetInstance.RentPeriod = Convert.ToDouble(sLineData);
                                 }
@@ -135,7 +135,7 @@ namespace TalviLio
                             }
                         }
 
-                        tvIIndex++;
+                        lineIndex++;
                     }
                 }
 
