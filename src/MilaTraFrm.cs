@@ -136,13 +136,12 @@ namespace TalviLio
             const int WM_KEYDOWN = 0x100;
             if (message.Msg == WM_KEYDOWN)
             {
-                // Escape and Space are compared by key name as text, Return by value, as Mono names
-                // that value Enter; each matches only the plain key with no modifiers.
-                if (keyData.ToString() == "Escape")
+                // Each matches only the plain key with no modifiers.
+                if (keyData == Keys.Escape)
                 {
                     Application.Exit();
                 }
-                else if (keyData.ToString() == "Space")
+                else if (keyData == Keys.Space)
                 {
                     this.WindowState = FormWindowState.Maximized;
                 }
