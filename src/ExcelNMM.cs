@@ -58,7 +58,6 @@ namespace TalviLio
             // The deadline is fixed once, before the loop; a zero or negative interval ends the
             // wait after the first pass.
             dtBegin = DateTime.Now.AddMilliseconds(interval);
-            dtTime = string.Empty;
             dtTime = string.Format("{0:D2}{1:D2}{2:D2}{3:D2}{4:D2}{5:D2}{6:D3}", dtBegin.Year, dtBegin.Month, dtBegin.Day, dtBegin.Hour, dtBegin.Minute, dtBegin.Second, dtBegin.Millisecond);
             while (!done)
             {
